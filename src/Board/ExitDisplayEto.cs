@@ -1,0 +1,8 @@
+using Ralnebex.EventBus;
+
+namespace Ralnebex.Board
+{
+	public class ExitDisplayEto : EtoBase
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using Ralnebex.EventBus;
+
+namespace Ralnebex.Board
+{
+	public class GotoPageEto : EtoBase
+	{
+		public int PageIndex { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using Microsoft.AspNetCore.SignalR;
+
+namespace Ralnebex.Core;
+
+public class NotificationHub : Hub
+{
+    public string GetConnectionId()
+    {
+        return Context.ConnectionId;
+    }
+}

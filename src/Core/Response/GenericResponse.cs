@@ -1,0 +1,6 @@
+namespace Ralnebex.Core.Response;
+
+public class GenericResponse
+{
+    public bool EstadoPeticion { get; set; } = true;
+}

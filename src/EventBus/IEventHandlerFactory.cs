@@ -1,0 +1,7 @@
+namespace Ralnebex.EventBus
+{
+	public interface IEventHandlerFactory
+	{
+		IEventHandler GetHandler();
+	}
+}

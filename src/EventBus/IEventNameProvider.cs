@@ -1,0 +1,9 @@
+using System;
+
+namespace Ralnebex.EventBus
+{
+	public interface IEventNameProvider
+	{
+		string GetName(Type eventType);
+	}
+}

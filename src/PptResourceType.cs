@@ -1,0 +1,9 @@
+namespace Ralnebex
+{
+	public enum PptResourceType
+	{
+		Image,
+		Video,
+		Audio,
+	}
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+
+namespace Ralnebex.Utils
+{
+    /// <summary>
+    /// Produces a centre-cropped thumbnail whose aspect ratio matches the requested size.
+    /// </summary>
+    public static class ImageUtil
+    {
+        public static void CreateThumbnailImage(string path, string thumbPath, Size thumbSize, ImageFormat thumbImageFormat = null)
+        {
+            var thumb = thumbSize;
+            var originalImage = new FileInfo(path);
+            if (!originalImage.Exists)
+            {
+                throw new Exception("图片不存在");
+            }
+            // Rejects empty files and files above 10 MB before decoding.
+            if (originalImage.Length == 0)
+            {
+                throw new Exception("图片大小不能为零");
+            }
+            if (originalImage.Length > 10 * 1024 * 1024)
+            {
+                throw new Exception($"图片大小不能超过{10}MB");
+            }
+
+            Image original;
+            using (var stream = new FileStream(originalImage.FullName, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                // The image is decoded while the stream is open; it is disposed in the finally
+                // below.
+                original = Image.FromStream(stream, true);
+            }
+
+            try
+            {
+                double dx = 0, dy = 0;
+                double x = original.Width;
+                double y = original.Height;
+                // Positive means the source is wider than the target ratio, so width is cropped;
+                // negative crops height.
+                double a = x / y - (double)thumb.Width / thumb.Height;
+                if (a > 0)
+                {
+                    var xx = x;
+                    // Example: 1000x500 to 100x100 gives crop width 500 and offset 250.
+                    x = y / thumb.Height * thumb.Width;
+                    dx = (xx - x) / 2;
+                }
+                else if (a < 0)
+                {
+                    var yy = y;
+                    y = x / thumb.Width * thumb.Height;
+                    dy = (yy - y) / 2;
+                }
+
+                var rect1 = new Rectangle((int)dx, (int)dy, (int)x, (int)y);
+                // The output is never upscaled: a source smaller than the thumbnail keeps its
+                // cropped size.
+                var rect2 = new Rectangle(0, 0, (int)Math.Min(x, thumbSize.Width), (int)Math.Min(y, thumbSize.Height)); // 不要超过原图
+
+                using (var thumbBmp = new Bitmap(rect2.Width, rect2.Height))
+                using (var g = Graphics.FromImage(thumbBmp))
+                {
+                    g.DrawImage(original, rect2, rect1, GraphicsUnit.Pixel);
+                    g.Save();
+                    thumbBmp.Save(thumbPath, thumbImageFormat ?? ImageFormat.Jpeg);
+                }
+            }
+            finally
+            {
+                original?.Dispose();
+            }
+        }
+    }
+}
