@@ -1,4 +1,3 @@
-using Ralnebex.Core.Entities.Base;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json.Serialization;
 

@@ -143,7 +143,7 @@ namespace Ralnebex.Core.Metodos
             return value;
         }
         public static bool Distinct(this string value, string compare, bool caseSentitive = false)
-            => !Nvl(value, "").Equals(compare, caseSentitive ? StringComparison.CurrentCultureIgnoreCase : StringComparison.CurrentCulture);
+            => !Nvl(value, "").Equals(compare, caseSentitive ? StringComparison.CurrentCulture : StringComparison.CurrentCultureIgnoreCase);
         public static T StartServiceApi<T>()
         {
             try

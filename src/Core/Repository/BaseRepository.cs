@@ -64,4 +64,7 @@ public class BaseRepository<T>: IRepository<T> where T : BaseEntity
 
     }
 
+    public IQueryable<T> GetAllByQuery(string query, int skip = 0, int take = 1000)
+        => Entity.FromSqlRaw(query).Skip(skip).Take(take);
+
 }

@@ -8,7 +8,7 @@ namespace Refit.Implementation
     [global::Ralnebex.CoreRefitInternalGenerated.Preserve]
     [global::System.Reflection.Obfuscation(Exclude=true)]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    static partial class Generated
+    static partial class GeneratedRalnebex_Core
     {
         /// <summary>
         /// This empty method runs once when the module loads, and its only job is the attribute
@@ -17,7 +17,7 @@ namespace Refit.Implementation
         /// removed.
         /// </summary>
         [global::System.Runtime.CompilerServices.ModuleInitializer]
-        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(global::Refit.Implementation.Generated))]
+        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(global::Refit.Implementation.GeneratedRalnebex_Core))]
         public static void Initialize()
         {
         }
