@@ -40,6 +40,9 @@ namespace Ralnebex.EventBus.Distributed
 
         public void Subscribe<TEvent>(IDistributedEventHandler<TEvent> handler)
             where TEvent : class
+            => Subscribe<TEvent>((IEventHandler)handler);
+
+        public void Subscribe<TEvent>(IEventHandler handler)
         {
             var eventType = typeof(TEvent);
             var factory = new SingleInstanceHandlerFactory(handler);
@@ -58,14 +61,12 @@ namespace Ralnebex.EventBus.Distributed
             }
         }
 
-        public void Subscribe<TEvent>(IEventHandler handler)
-        {
-            
-        }
-
         public void Unsubscribe<TEvent>(IEventHandler handler)
         {
-            
+            if (handlerFactories.TryGetValue(typeof(TEvent), out var factories))
+            {
+                factories.RemoveAll(factory => factory.GetHandler() == handler);
+            }
         }
 
         private async Task OnMessageReceived(MqttMessageEventArgs e)

@@ -1,0 +1,6 @@
+// Stand-in for MQTTnet 3 (not served): the 3.x members that src/Mqtt calls, doing the work with MQTTnet 5.
+namespace MQTTnet.Client.Connecting;
+
+public class MqttClientConnectedEventArgs : EventArgs
+{
+}

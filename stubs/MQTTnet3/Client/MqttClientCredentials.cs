@@ -1,0 +1,9 @@
+// Stand-in for MQTTnet 3 (not served): the 3.x members that src/Mqtt calls, doing the work with MQTTnet 5.
+namespace MQTTnet.Client.Options;
+
+public class MqttClientCredentials
+{
+    public string Username { get; set; }
+
+    public byte[] Password { get; set; }
+}

@@ -1,0 +1,15 @@
+// Stand-in for MQTTnet 3 (not served): the 3.x members that src/Mqtt calls, doing the work with MQTTnet 5.
+namespace MQTTnet.Server;
+
+public class MqttServerClientUnsubscribedTopicEventArgs : EventArgs
+{
+    public MqttServerClientUnsubscribedTopicEventArgs(string clientId, string topicFilter)
+    {
+        ClientId = clientId;
+        TopicFilter = topicFilter;
+    }
+
+    public string ClientId { get; }
+
+    public string TopicFilter { get; }
+}
