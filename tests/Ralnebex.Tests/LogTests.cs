@@ -1,0 +1,65 @@
+using Xunit;
+
+namespace Ralnebex.Tests
+{
+    [Collection("Log")]
+    public class LogTests
+    {
+        internal static readonly string LogFile = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+            "Ralnebex\\WelvaraBoard7\\Log", "unknown.log");
+
+        internal static string ReadLog() => File.Exists(LogFile) ? File.ReadAllText(LogFile) : string.Empty;
+
+        [Fact]
+        public void WritesTheTypesLogFileAndUnobservedTaskErrors()
+        {
+            Log.Initialize();
+            var marker = Guid.NewGuid().ToString();
+            Log.Warn("warn " + marker);
+            Log.GetLogger().Info("named " + marker);
+            Log.Error(new InvalidOperationException("boom " + marker), "error " + marker);
+
+            Fault(marker);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+
+            var log = ReadLog();
+            Assert.Contains("WARN Unknown warn " + marker, log);
+            Assert.Contains("INFO Tests.LogTests named " + marker, log);
+            Assert.Contains("ERROR Unknown error " + marker + " System.InvalidOperationException: boom " + marker, log);
+            Assert.Contains("unobserved " + marker, log);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void Fault(string marker)
+        {
+            var task = Task.Run(() => throw new Exception("unobserved " + marker));
+            SpinWait.SpinUntil(() => task.IsCompleted);
+        }
+
+        [Fact]
+        public void LauncherStartsWithTypeAndArgumentsAndAMissingOneIsLogged()
+        {
+            Log.Initialize(false);
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            var output = Path.Combine(folder, "args.txt");
+            var launcher = Path.Combine(folder, "RalnebexLauncher.exe");
+            File.WriteAllText(launcher, $"#!/bin/sh\necho \"$@\" > '{output}'\n");
+            File.SetUnixFileMode(launcher, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+
+            RalnebexProcesses.Start(folder, ApplicationType.RalnebexBoard, "--token=abc");
+            for (var i = 0; i < 100 && !File.Exists(output); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Thread.Sleep(100);
+            Assert.Equal("--t=board --token=abc", File.ReadAllText(output).Trim());
+
+            File.Delete(launcher);
+            RalnebexProcesses.Start(folder, ApplicationType.RalnebexUser);
+            Assert.Contains(launcher, ReadLog());
+        }
+    }
+}
