@@ -41,6 +41,7 @@ public static class Program
         app.MapPost("/Api/Login/Login", (UserLoginDto login, IServiceProvider services) => Login(services, login));
         app.MapGet("/Api/Prueba/PruebaP", () => Results.Ok());
         PersonaRoutes.Map(app);
+        PrestamoRoutes.Map(app);
         return app;
     }
 

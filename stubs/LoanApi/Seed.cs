@@ -29,6 +29,18 @@ public static class Seed
         AddIfEmpty(db,
             new TipoNotificacion { Descripcion = "EMBARGO RETENTIVO", Estado = true },
             new TipoNotificacion { Descripcion = "OPOSICION A PAGO", Estado = true });
+        AddIfEmpty(db,
+            new TipoPrestamo { Descripcion = "PRESTAMO PERSONAL", Letra = "P", TipoInteres = "FIJO", Estado = true },
+            new TipoPrestamo { Descripcion = "PRESTAMO CON OPOSICION", Letra = "O", TipoInteres = "FIJO", RequiereOposicion = true, Estado = true });
+        AddIfEmpty(db,
+            new TipoPago { Descripcion = "EFECTIVO", Estado = true },
+            new TipoPago { Descripcion = "TRANSFERENCIA", Estado = true });
+        AddIfEmpty(db, new Concepto { Descripcion = "ERROR DE DIGITACION", Estado = true });
+        AddIfEmpty(db, new DatoLegal
+        {
+            NombreCompleto = "LIC. PEDRO MARTINEZ", Direccion = "C/ DUARTE 10, SANTO DOMINGO", Sexo = "M",
+            EstadoCivil = "CASADO", Cedula = "00100000001", NoNotario = "1234", Tipo = "NOTARIO",
+        });
         if (!db.Set<Usuario>().Any(u => u.CodUsuario == codUsuario))
         {
             db.Set<Usuario>().Add(new Usuario(0, codUsuario, codUsuario.ToUpper(), codUsuario + "@localhost", null, true));

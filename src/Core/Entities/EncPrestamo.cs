@@ -10,7 +10,7 @@ namespace Ralnebex.Core.Entities;
 /// Loan header, keyed by number together with letter, that owns its instalments.
 /// </summary>
 [Table("enc_prestamo", Schema = "prestamo")]
-public class EncPrestamo
+public class EncPrestamo : BaseEntity
 {
     [Key]
     [Column("idprestamo")]
