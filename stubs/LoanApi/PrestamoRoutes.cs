@@ -61,18 +61,12 @@ public static class PrestamoRoutes
         app.MapGet("/Api/Prestamo/GetPrestamosByOposicion", (int idOposicion, PgSqlContext db) =>
             Prestamos(db).Where(e => e.IdOposicion == idOposicion).ToList().GetResponse());
         app.MapPost("/Api/Prestamo/AnularPrestamo", (EncPrestamo anulado, PgSqlContext db) =>
-        {
-            var prestamo = db.Set<EncPrestamo>().Find(anulado.IdPrestamo, anulado.Letra);
-            if (prestamo == null)
+            Anular(db, db.Set<EncPrestamo>().Find(anulado.IdPrestamo, anulado.Letra), prestamo =>
             {
-                return new RalnebexResponse<GenericResponse>(new GenericResponse { EstadoPeticion = false }) { Status = "ERROR" };
-            }
-            prestamo.Estado = false;
-            (prestamo.UsuarioAnulo, prestamo.FechaAnulo, prestamo.ConceptoAnulo, prestamo.TextoAnulo) =
-                (anulado.UsuarioAnulo, anulado.FechaAnulo ?? DateTime.Now, anulado.ConceptoAnulo, anulado.TextoAnulo);
-            db.SaveChanges();
-            return new GenericResponse().GetResponse();
-        });
+                prestamo.Estado = false;
+                (prestamo.UsuarioAnulo, prestamo.FechaAnulo, prestamo.ConceptoAnulo, prestamo.TextoAnulo) =
+                    (anulado.UsuarioAnulo, anulado.FechaAnulo ?? DateTime.Now, anulado.ConceptoAnulo, anulado.TextoAnulo);
+            }));
 
         app.MapPost("/Api/Prestamo/ProcesarPago", (PagoDto pagoDto, PgSqlContext db) =>
         {
@@ -107,18 +101,12 @@ public static class PrestamoRoutes
                 .ToObservableCollection().GetResponse();
         });
         app.MapPut("/Api/Prestamo/AnulaPago", (Pago anulado, PgSqlContext db) =>
-        {
-            var pago = db.Set<Pago>().Find(anulado.IdPago);
-            if (pago == null)
+            Anular(db, db.Set<Pago>().Find(anulado.IdPago), pago =>
             {
-                return new RalnebexResponse<GenericResponse>(new GenericResponse { EstadoPeticion = false }) { Status = "ERROR" };
-            }
-            pago.Estado = false;
-            (pago.UsuarioAnulo, pago.FechaAnulo, pago.ConceptoAnulo, pago.TextoAnulo) =
-                (anulado.UsuarioAnulo, anulado.FechaAnulo ?? DateTime.Now, anulado.ConceptoAnulo, anulado.TextoAnulo);
-            db.SaveChanges();
-            return new GenericResponse().GetResponse();
-        });
+                pago.Estado = false;
+                (pago.UsuarioAnulo, pago.FechaAnulo, pago.ConceptoAnulo, pago.TextoAnulo) =
+                    (anulado.UsuarioAnulo, anulado.FechaAnulo ?? DateTime.Now, anulado.ConceptoAnulo, anulado.TextoAnulo);
+            }));
 
         app.MapGet("/Api/Prestamo/GetCuotasACobrar", (HttpRequest request, PgSqlContext db) =>
         {
@@ -181,6 +169,20 @@ public static class PrestamoRoutes
                 EstadoEnvio = true, CodigoRespuestaApi = 200, RespuestaApi = $"Mensaje enviado a {request.NumeroCliente}",
             }.GetResponse();
         });
+    }
+
+    /// <summary>
+    /// Annuls the stored row with the fields sent; an unknown one answers ERROR.
+    /// </summary>
+    private static RalnebexResponse<GenericResponse> Anular<T>(PgSqlContext db, T stored, Action<T> anular) where T : class
+    {
+        if (stored == null)
+        {
+            return new RalnebexResponse<GenericResponse>(new GenericResponse { EstadoPeticion = false }) { Status = "ERROR" };
+        }
+        anular(stored);
+        db.SaveChanges();
+        return new GenericResponse().GetResponse();
     }
 
     private static IQueryable<EncPrestamo> Prestamos(PgSqlContext db) =>

@@ -36,7 +36,7 @@ public class DataTests
         filter.Provincia = (persona.Provincia + 1).ToString();
         Assert.Empty(repository.GetAll(filter, filter.BuildQuery(true)).ToList());
 
-        var byQuery = repository.GetAllByQuery($"SELECT * FROM personal.persona WHERE cedula = '{cedula}'").ToList();
+        var byQuery = repository.GetAllByQuery("SELECT * FROM personal.persona", 0, 100000).Where(p => p.Cedula == cedula).ToList();
         Assert.Equal("Pérez", Assert.Single(byQuery).Apellidos);
     }
 
