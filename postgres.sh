@@ -12,15 +12,15 @@ if ! command -v pg_ctlcluster >/dev/null || [ -z "$(ls /usr/lib/postgresql 2>/de
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
 fi
 version="$(ls /usr/lib/postgresql | sort -n | tail -1)"
-if ! pg_lsclusters -h | grep -q "^$version main"; then
+if ! pg_lsclusters -h | grep "^$version main" >/dev/null; then
     pg_createcluster "$version" main >/dev/null
 fi
-if ! pg_lsclusters -h | grep -q "^$version main .* online"; then
+if ! pg_lsclusters -h | grep "^$version main .* online" >/dev/null; then
     pg_ctlcluster "$version" main start -o "-c listen_addresses=127.0.0.1"
 fi
 
 psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -qtA $*"; }
-psql_admin "-c \"SELECT 1 FROM pg_roles WHERE rolname = '$RALNEBEX_PG_USER'\"" | grep -q 1 ||
+psql_admin "-c \"SELECT 1 FROM pg_roles WHERE rolname = '$RALNEBEX_PG_USER'\"" | grep 1 >/dev/null ||
     psql_admin "-c \"CREATE ROLE \\\"$RALNEBEX_PG_USER\\\" LOGIN PASSWORD '$RALNEBEX_PG_PASSWORD'\""
-psql_admin "-c \"SELECT 1 FROM pg_database WHERE datname = '$RALNEBEX_PG_DATABASE'\"" | grep -q 1 ||
+psql_admin "-c \"SELECT 1 FROM pg_database WHERE datname = '$RALNEBEX_PG_DATABASE'\"" | grep 1 >/dev/null ||
     psql_admin "-c \"CREATE DATABASE \\\"$RALNEBEX_PG_DATABASE\\\" OWNER \\\"$RALNEBEX_PG_USER\\\"\""
