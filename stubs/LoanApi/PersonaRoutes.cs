@@ -1,5 +1,4 @@
 // Part of the loan API stand-in: the routes of IPersonaEndPoint, and the teacher registry it fronts.
-using System.Collections.ObjectModel;
 using System.Text.Json;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -61,7 +60,7 @@ public static class PersonaRoutes
         app.MapGet("/Api/Prestamo/GetTipoNotificacion", (PgSqlContext db) => db.Set<TipoNotificacion>().OrderBy(e => e.Id).ToList().GetResponse());
 
         var roster = JsonSerializer.Deserialize<List<MinerdDto>>(
-            File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "maestros.json")), JsonSerializerOptions.Web)!;
+            File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "maestros.json")), JsonSerializerOptions.Web);
         Func<MinerdRequest, IResult> consultar = request => roster.FirstOrDefault(m => m.Cedula == request.Cedula?.Replace("-", "")) is { } maestro
             ? Results.Ok(maestro)
             : Results.NotFound();

@@ -27,14 +27,14 @@ public static class Program
         // After login every request carries the session's database login and hub connection.
         builder.Services.AddScoped(services =>
         {
-            var headers = services.GetRequiredService<IHttpContextAccessor>().HttpContext!.Request.Headers;
-            return Open(services, headers["Usuario"]!, headers["Password"]!, headers["DataBase"]!, headers["ConnectionIdHub"]);
+            var headers = services.GetRequiredService<IHttpContextAccessor>().HttpContext.Request.Headers;
+            return Open(services, headers["Usuario"], headers["Password"], headers["DataBase"], headers["ConnectionIdHub"]);
         });
 
         var app = builder.Build();
-        using (var db = Open(app.Services, app.Configuration["Account:Usuario"]!, app.Configuration["Account:Password"]!, app.Configuration["Account:DataBase"]!))
+        using (var db = Open(app.Services, app.Configuration["Account:Usuario"], app.Configuration["Account:Password"], app.Configuration["Account:DataBase"]))
         {
-            Seed.Run(db, app.Configuration["Account:Usuario"]!);
+            Seed.Run(db, app.Configuration["Account:Usuario"]);
         }
 
         app.MapHub<NotificationHub>("/NotificationHub");
@@ -48,7 +48,7 @@ public static class Program
     /// <summary>
     /// The project's context for one database login, with the hub and the caller's hub connection.
     /// </summary>
-    public static PgSqlContext Open(IServiceProvider services, string usuario, string password, string database, string? connectionIdHub = null)
+    public static PgSqlContext Open(IServiceProvider services, string usuario, string password, string database, string connectionIdHub = null)
     {
         var db = (PgSqlContext)PgSqlContext.CreateContext(services.GetRequiredService<IConfiguration>(), usuario, password, database);
         db.Hub = services.GetRequiredService<IHubContext<NotificationHub>>();
