@@ -20,6 +20,9 @@ public static class Database
         })
         .Build();
 
+    // xunit runs the data tests beside the stand-in's collection: one schema and seed at a time.
+    private static readonly object SchemaLock = new object();
+
     static Database()
     {
         // The entities default to local DateTime.Now, which Npgsql 6+ refuses for timestamptz.
@@ -29,7 +32,10 @@ public static class Database
     public static PgSqlContext Open()
     {
         var context = (PgSqlContext)PgSqlContext.CreateContext(Configuration, User, Password, Name);
-        context.Database.EnsureCreated();
+        lock (SchemaLock)
+        {
+            LoanApi.Seed.Run(context, User);
+        }
         return context;
     }
 }

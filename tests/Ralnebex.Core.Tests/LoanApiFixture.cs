@@ -23,6 +23,8 @@ public class LoanApiFixture : IAsyncLifetime
 
     public async Task InitializeAsync()
     {
+        // The schema and seed first, under the data tests' lock; the stand-in's start then finds them made.
+        Database.Open().Dispose();
         App = LoanApi.Program.Build(new[]
         {
             "--urls", "http://127.0.0.1:0",
