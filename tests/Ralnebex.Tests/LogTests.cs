@@ -21,9 +21,13 @@ namespace Ralnebex.Tests
             Log.Error(new InvalidOperationException("boom " + marker), "error " + marker);
 
             Fault(marker);
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            GC.Collect();
+            // The handler runs when the collector finalizes the faulted task: collect until it has.
+            for (var i = 0; i < 100 && !ReadLog().Contains("unobserved " + marker); i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Thread.Sleep(100);
+            }
 
             var log = ReadLog();
             Assert.Contains("WARN Unknown warn " + marker, log);
