@@ -35,7 +35,8 @@ internal class MqttClient : IMqttClient
             .WithTcpServer(options.ChannelOptions.Server, options.ChannelOptions.Port)
             .WithProtocolVersion((V5.Formatter.MqttProtocolVersion)options.ProtocolVersion)
             .WithCleanSession(options.CleanSession)
-            .WithKeepAlivePeriod(options.KeepAlivePeriod);
+            .WithKeepAlivePeriod(options.KeepAlivePeriod)
+            .WithTimeout(TimeSpan.FromSeconds(10)); // MQTTnet 3's default communication timeout; 5's is 100 s
         if (options.Credentials != null)
         {
             builder.WithCredentials(options.Credentials.Username, options.Credentials.Password);
