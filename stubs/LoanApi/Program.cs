@@ -68,9 +68,9 @@ public static class Program
                 return new UserResponseDto { Usuario = usuario, TokenBearer = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32)) }.GetResponse();
             }
         }
-        catch (Npgsql.NpgsqlException)
+        catch (Exception e) when (e is Npgsql.NpgsqlException or ArgumentNullException)
         {
-            // wrong password, unknown role or database
+            // wrong password, unknown role or database; no connection string for the database
         }
         return new RalnebexResponse<UserResponseDto> { Status = "ERROR" };
     }

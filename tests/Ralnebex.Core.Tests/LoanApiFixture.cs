@@ -16,9 +16,9 @@ public class LoanApiFixture : IAsyncLifetime
 
     public bool LoggedIn { get; private set; }
 
-    public static UserLoginDto Login(string password = null) => new UserLoginDto
+    public static UserLoginDto Login(string password = null, string dataBase = null) => new UserLoginDto
     {
-        Usuario = Database.User.ToUpper(), Password = password ?? Database.Password, DataBase = Database.Name,
+        Usuario = Database.User.ToUpper(), Password = password ?? Database.Password, DataBase = dataBase ?? Database.Name,
     };
 
     public async Task InitializeAsync()
@@ -36,6 +36,7 @@ public class LoanApiFixture : IAsyncLifetime
 
         Global.Shell.FooterInfo.PropertyChanged += (_, e) => { lock (FooterChanges) FooterChanges.Add(e.PropertyName); };
         Assert.False(await Global.LoadSessionUser(Login("wrong password")));
+        Assert.False(await Global.LoadSessionUser(Login(dataBase: "otra")));
         LoggedIn = await Global.LoadSessionUser(Login());
     }
 
