@@ -71,23 +71,20 @@ public static class PrestamoRoutes
         app.MapPost("/Api/Prestamo/ProcesarPago", (PagoDto pagoDto, PgSqlContext db) =>
         {
             var (idPrestamo, letra) = (pagoDto.EncPrestamo.IdPrestamo, pagoDto.EncPrestamo.Letra);
-            var cuota = db.Set<DetPrestamo>().Single(e => e.IdCuota == pagoDto.IdCuota && e.IdPrestamo == idPrestamo && e.Letra == letra);
             var pago = pagoDto.Pago ?? new Pago();
             (pago.IdPrestamo, pago.Letra, pago.IdCuota, pago.Estado) = (idPrestamo, letra, pagoDto.IdCuota, true);
             pago.IdTipoPago = pagoDto.TipoPago?.IdTipoPago ?? pago.IdTipoPago;
             pago.NotaPAgo ??= pagoDto.NotaPago;
             pago.Fecha = pago.Fecha == default ? DateTime.Now : pago.Fecha;
             (pago.EncPrestamo, pago.TipoPago) = (null, null);
-            cuota.MontoPago += pago.Monto;
-            cuota.Pagada = cuota.MontoPago >= cuota.Cuota;
+            var prestamo = Abonar(db, pago, pago.Monto);
             db.Add(pago);
             db.SaveChanges();
-            return new PagoResponseDto
-            {
-                EncPrestamo = db.Set<EncPrestamo>().Find(idPrestamo, letra),
-                DetPrestamos = db.Set<DetPrestamo>().Where(e => e.IdPrestamo == idPrestamo && e.Letra == letra).OrderBy(e => e.IdCuota).ToList(),
-                Pagos = Pagos(db, idPrestamo, letra),
-            }.GetResponse();
+            // The cuotas of an untracked load, each pointing at the loan: IgnoreCycles then cuts only
+            // the cuotas' way back to the loan, never an item of the loan's list.
+            var cuotas = db.Set<DetPrestamo>().AsNoTracking().Where(e => e.IdPrestamo == idPrestamo && e.Letra == letra).OrderBy(e => e.IdCuota).ToList();
+            cuotas.ForEach(e => e.EncPrestamo = prestamo);
+            return new PagoResponseDto { EncPrestamo = prestamo, DetPrestamos = cuotas, Pagos = Pagos(db, idPrestamo, letra) }.GetResponse();
         });
         app.MapGet("/Api/Prestamo/GetPagoPrestamo", (HttpRequest request, PgSqlContext db) =>
         {
@@ -103,6 +100,10 @@ public static class PrestamoRoutes
         app.MapPut("/Api/Prestamo/AnulaPago", (Pago anulado, PgSqlContext db) =>
             Anular(db, db.Set<Pago>().Find(anulado.IdPago), pago =>
             {
+                if (pago.Estado)
+                {
+                    Abonar(db, pago, -pago.Monto);
+                }
                 pago.Estado = false;
                 (pago.UsuarioAnulo, pago.FechaAnulo, pago.ConceptoAnulo, pago.TextoAnulo) =
                     (anulado.UsuarioAnulo, anulado.FechaAnulo ?? DateTime.Now, anulado.ConceptoAnulo, anulado.TextoAnulo);
@@ -183,6 +184,21 @@ public static class PrestamoRoutes
         anular(stored);
         db.SaveChanges();
         return new GenericResponse().GetResponse();
+    }
+
+    /// <summary>
+    /// Adds a payment's amount to its cuota (less, when the payment is annulled), which is paid once
+    /// it reaches Cuota; the loan concludes on the payment's date when every cuota is paid, and is
+    /// open again when one is not.
+    /// </summary>
+    private static EncPrestamo Abonar(PgSqlContext db, Pago pago, decimal monto)
+    {
+        var prestamo = Prestamos(db).Single(e => e.IdPrestamo == pago.IdPrestamo && e.Letra == pago.Letra);
+        var cuota = prestamo.DetPrestamo.Single(e => e.IdCuota == pago.IdCuota);
+        cuota.MontoPago += monto;
+        cuota.Pagada = cuota.MontoPago >= cuota.Cuota;
+        prestamo.FechaConclusion = prestamo.DetPrestamo.All(e => e.Pagada) ? prestamo.FechaConclusion ?? pago.Fecha : null;
+        return prestamo;
     }
 
     private static IQueryable<EncPrestamo> Prestamos(PgSqlContext db) =>

@@ -50,6 +50,7 @@ public class PrestamoApiTests
         pagoDto.Pago = new Pago { Monto = 500 };
         var saldo = (await api.ProcesarPago(pagoDto)).Data;
         Assert.Equal((1100m, true, 2), (saldo.DetPrestamos[0].MontoPago, saldo.DetPrestamos[0].Pagada, saldo.Pagos.Count));
+        Assert.Equal((1000m, "ACTIVO"), (saldo.DetPrestamos[0].EncPrestamo.CapitalFaltante, saldo.EncPrestamo.EstadoDesc));
         Assert.Equal(new[] { "abono", "abono" }, saldo.Pagos.Select(p => p.NotaPAgo));
 
         var pagos = (await api.GetPagoPrestamo(prestamo)).Data;
@@ -58,11 +59,18 @@ public class PrestamoApiTests
         Assert.Equal(pagos.Select(p => p.IdPago), filtered.Select(p => p.IdPago));
         Assert.Empty((await api.GetPAgos(new PagoFilter { IdPrestamo = prestamo.IdPrestamo.ToString(), Letra = prestamo.Letra, FechaFinal = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") })).Data);
 
+        // Every cuota paid concludes the loan; annulling a payment gives its amount back and opens it again.
+        var concluido = (await api.ProcesarPago(new PagoDto { IdCuota = 2, TipoPago = tipoPago, EncPrestamo = prestamo, Pago = new Pago { Monto = 1100 } })).Data;
+        Assert.Equal(("CONCLUIDO", 0m), (concluido.EncPrestamo.EstadoDesc, concluido.DetPrestamos[1].EncPrestamo.CapitalFaltante));
+        Assert.Empty((await api.GetPrestamosActivos(persona)).Data);
+
         var concepto = (await api.GetConceptoAnulacion()).Data[0];
         pagos[1].UsuarioAnulo = Database.User;
         pagos[1].ConceptoAnulo = concepto.Descripcion;
         await api.AnulaPago(pagos[1]);
-        Assert.Equal(new[] { true, false }, (await api.GetPagoPrestamo(prestamo)).Data.Select(p => p.Estado));
+        Assert.Equal(new[] { true, false, true }, (await api.GetPagoPrestamo(prestamo)).Data.Select(p => p.Estado));
+        var abierto = Assert.Single((await api.GetPrestamosActivos(persona)).Data);
+        Assert.Equal((600m, false, 500m), (abierto.DetPrestamo.Single(d => d.IdCuota == 1).MontoPago, abierto.DetPrestamo.Single(d => d.IdCuota == 1).Pagada, abierto.CapitalFaltante));
 
         prestamo.UsuarioAnulo = Database.User;
         prestamo.TextoAnulo = "duplicado";
