@@ -36,11 +36,12 @@ namespace Ralnebex.Tests
             Assert.Contains("unobserved " + marker, log);
         }
 
+        // Faulted without the thread pool, whose threads may hold a finished task for a while: only
+        // this frame refers to it.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void Fault(string marker)
         {
-            var task = Task.Run(() => throw new Exception("unobserved " + marker));
-            SpinWait.SpinUntil(() => task.IsCompleted);
+            Task.FromException(new Exception("unobserved " + marker));
         }
 
         [Fact]
