@@ -7,8 +7,9 @@ namespace Ralnebex.Core;
 public static class Security
 {
 
-    // the encryption key. This should be a 32 byte string
+    // the encryption key. This should be a 32 byte string; RALNEBEX_AES_KEY, when set, takes its place
     private const string KEY = "KEY_PLACEHOLDER_32_CHARACTERS___";
+    private static string Key => Environment.GetEnvironmentVariable("RALNEBEX_AES_KEY") ?? KEY;
     // the encryption IV. This should be 16 bytes
     private const string IV = "IV_PLACEHOLDER16";
 
@@ -17,20 +18,20 @@ public static class Security
         try
         {
             byte[] cipherTextBytes = Convert.FromBase64String(value);
-            AesCryptoServiceProvider cipher = new AesCryptoServiceProvider();
+            using AesCryptoServiceProvider cipher = new AesCryptoServiceProvider();
             cipher.BlockSize = 128;
             cipher.KeySize = 256;
-            cipher.Key = ASCIIEncoding.ASCII.GetBytes(KEY);
+            cipher.Key = ASCIIEncoding.ASCII.GetBytes(Key);
             cipher.IV = ASCIIEncoding.ASCII.GetBytes(IV);
             cipher.Padding = PaddingMode.PKCS7;
             cipher.Mode = CipherMode.CBC;
 
 
-            ICryptoTransform cryptoTransform = cipher.CreateDecryptor(cipher.Key, cipher.IV);
+            using ICryptoTransform cryptoTransform = cipher.CreateDecryptor(cipher.Key, cipher.IV);
             var result = cryptoTransform.TransformFinalBlock(cipherTextBytes, 0, cipherTextBytes.Length);
             cryptoTransform.Dispose();
 
-            return ASCIIEncoding.ASCII.GetString(result);
+            return Encoding.UTF8.GetString(result);
 
         }
         catch (Exception)
@@ -42,15 +43,15 @@ public static class Security
     {
         try
         {
-            byte[] plainTextBytes = ASCIIEncoding.ASCII.GetBytes(value);
-            AesCryptoServiceProvider cipher = new AesCryptoServiceProvider();
+            byte[] plainTextBytes = Encoding.UTF8.GetBytes(value);
+            using AesCryptoServiceProvider cipher = new AesCryptoServiceProvider();
             cipher.BlockSize = 128;
             cipher.KeySize = 256;
-            cipher.Key = ASCIIEncoding.ASCII.GetBytes(KEY);
+            cipher.Key = ASCIIEncoding.ASCII.GetBytes(Key);
             cipher.IV = ASCIIEncoding.ASCII.GetBytes(IV);
             cipher.Padding = PaddingMode.PKCS7;
             cipher.Mode = CipherMode.CBC;
-            ICryptoTransform cryptoTransform = cipher.CreateEncryptor(cipher.Key, cipher.IV);
+            using ICryptoTransform cryptoTransform = cipher.CreateEncryptor(cipher.Key, cipher.IV);
 
             byte[] cipherTextBytes = cryptoTransform.TransformFinalBlock(plainTextBytes, 0, plainTextBytes.Length);
             cryptoTransform.Dispose();
