@@ -98,6 +98,9 @@ public static class Global
             {
                 Usuario = response.Data.Usuario;
                 HttpClientRalnebex.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", response.Data.TokenBearer);
+                HttpClientRalnebex.DefaultRequestHeaders.Remove("Usuario");
+                HttpClientRalnebex.DefaultRequestHeaders.Remove("Password");
+                HttpClientRalnebex.DefaultRequestHeaders.Remove("DataBase");
                 HttpClientRalnebex.DefaultRequestHeaders.Add("Usuario", userLoginDto.Usuario.ToLower());
                 HttpClientRalnebex.DefaultRequestHeaders.Add("Password", userLoginDto.Password);
                 HttpClientRalnebex.DefaultRequestHeaders.Add("DataBase", userLoginDto.DataBase);
@@ -143,7 +146,7 @@ public static class Global
     private static async Task HubConnectionMelrinor_Closed(Exception exception)
     {
         await Task.Delay(100);
-        FooterInfo.ConnectionStatus = true;
+        FooterInfo.ConnectionStatus = false;
     }
 
     private static async Task HubConnectionMelrinor_Reconnecting(Exception exception)

@@ -61,8 +61,9 @@ public class PgSqlContext: Microsoft.EntityFrameworkCore.DbContext, IDbContext
 
             Db = Db.ToLower();
             System.Console.WriteLine($"{connectionString} {User} *** {Db}");
-            connectionString = string.Format
-                (connectionString ,User, Pass ,Db);
+            // User and password go in through the builder, so a separator in them stays part of the value.
+            connectionString = new Npgsql.NpgsqlConnectionStringBuilder(string.Format
+                (connectionString ,"", "" ,Db)) { Username = User, Password = Pass }.ConnectionString;
 
             optionsBuilder
                 .UseNpgsql(connectionString);

@@ -94,7 +94,8 @@ public static class PrestamoRoutes
         app.MapGet("/Api/Prestamo/GetPAgos", (HttpRequest request, PgSqlContext db) =>
         {
             var filter = QueryObject.Read<PagoFilter>(request);
-            return db.Set<Pago>().FromSqlRaw("SELECT * FROM prestamo.pago" + filter.BuildQuery(true)).OrderBy(e => e.IdPago)
+            var parameters = new List<object>();
+            return db.Set<Pago>().FromSqlRaw("SELECT * FROM prestamo.pago" + filter.BuildQuery(true, parameters), parameters.ToArray()).OrderBy(e => e.IdPago)
                 .ToObservableCollection().GetResponse();
         });
         app.MapPut("/Api/Prestamo/AnulaPago", (Pago anulado, PgSqlContext db) =>
@@ -112,7 +113,8 @@ public static class PrestamoRoutes
         app.MapGet("/Api/Prestamo/GetCuotasACobrar", (HttpRequest request, PgSqlContext db) =>
         {
             var filter = QueryObject.Read<CuotaACobrarFilter>(request);
-            return db.Set<DetPrestamo>().FromSqlRaw("SELECT * FROM prestamo.det_prestamo" + filter.BuildQuery(true))
+            var parameters = new List<object>();
+            return db.Set<DetPrestamo>().FromSqlRaw("SELECT * FROM prestamo.det_prestamo" + filter.BuildQuery(true, parameters), parameters.ToArray())
                 .Where(e => !e.Pagada && e.EncPrestamo.Estado)
                 .Include(e => e.EncPrestamo).ThenInclude(e => e.Persona)
                 .Include(e => e.EncPrestamo).ThenInclude(e => e.TipoPrestamo)
@@ -144,7 +146,8 @@ public static class PrestamoRoutes
         app.MapGet("/Api/Prestamo/GetGestionesCobro", (HttpRequest request, PgSqlContext db) =>
         {
             var filter = QueryObject.Read<GestionCobroFilter>(request);
-            return db.Set<GestionCobro>().FromSqlRaw("SELECT * FROM prestamo.gestion_cobro" + filter.BuildQuery(true))
+            var parameters = new List<object>();
+            return db.Set<GestionCobro>().FromSqlRaw("SELECT * FROM prestamo.gestion_cobro" + filter.BuildQuery(true, parameters), parameters.ToArray())
                 .Include(e => e.DetPrestamo).Include(e => e.EncPrestamo).ThenInclude(e => e.Persona)
                 .OrderBy(e => e.IdGestion).AsEnumerable()
                 .Select(e =>

@@ -33,11 +33,21 @@ public class DataTests
         var found = repository.GetAll(filter, filter.BuildQuery(true)).ToList();
         Assert.Equal(persona.Idpersona, Assert.Single(found).Idpersona);
 
+        Assert.Equal(persona.Idpersona, Assert.Single(repository.GetAll(filter)).Idpersona);
+
         filter.Provincia = (persona.Provincia + 1).ToString();
         Assert.Empty(repository.GetAll(filter, filter.BuildQuery(true)).ToList());
 
         var byQuery = repository.GetAllByQuery("SELECT * FROM personal.persona", 0, 100000).Where(p => p.Cedula == cedula).ToList();
         Assert.Equal("Pérez", Assert.Single(byQuery).Apellidos);
+    }
+
+    [Fact]
+    public void ConnectionStringKeepsASeparatorInThePassword()
+    {
+        using var db = (PgSqlContext)PgSqlContext.CreateContext(Database.Configuration, "ana", "clave;123", Database.Name);
+        var connection = new Npgsql.NpgsqlConnectionStringBuilder(db.Database.GetConnectionString());
+        Assert.Equal(("ana", "clave;123", Database.Name), (connection.Username, connection.Password, connection.Database));
     }
 
     [Fact]

@@ -21,8 +21,8 @@ public class EntityTests
     public void LoanFiguresCountOnlyUnpaidInstalments()
     {
         var loan = Loan();
-        Assert.Equal(850 + 750 + 850, loan.CapitalFaltante);
-        Assert.Equal(150 + 0 - 50, loan.InteresFaltante);
+        Assert.Equal(850 + 100 + 850, loan.CapitalFaltante);
+        Assert.Equal(150 + 0 + 50, loan.InteresFaltante);
         Assert.Equal(2300, loan.MontoPagado);
         Assert.Equal("A-0027", loan.PrestamoDesc);
         Assert.Equal(0, new EncPrestamo().CapitalFaltante);

@@ -34,10 +34,11 @@ public class FilterTests
     }
 
     [Fact]
-    public void WhereSqlAddsWhereOnlyAfterAClosedSubquery()
+    public void WhereSqlAddsWhereOnlyWhenTheOuterQueryHasNone()
     {
-        Assert.Equal("SELECT * FROM (SELECT 1) t WHERE 1 = 1 AND a = 1", "SELECT * FROM (SELECT 1) t".WhereSql("AND", "a = 1"));
+        Assert.Equal("SELECT * FROM (SELECT 1 WHERE true) t WHERE 1 = 1 AND a = 1", "SELECT * FROM (SELECT 1 WHERE true) t".WhereSql("AND", "a = 1"));
         Assert.Equal("SELECT * FROM (SELECT 1) WHERE b = 2 AND a = 1", "SELECT * FROM (SELECT 1) WHERE b = 2".WhereSql("AND a = 1"));
-        Assert.Equal("SELECT * FROM t AND a = 1", "SELECT * FROM t".WhereSql("AND a = 1"));
+        Assert.Equal("SELECT * FROM t WHERE 1 = 1 AND a = 1", "SELECT * FROM t".WhereSql("AND a = 1"));
+        Assert.Equal("SELECT upper(b) FROM t WHERE b = 'x' AND a = 1", "SELECT upper(b) FROM t WHERE b = 'x'".WhereSql("AND a = 1"));
     }
 }

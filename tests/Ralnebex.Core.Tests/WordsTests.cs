@@ -30,6 +30,7 @@ public class WordsTests
     {
         var start = new DateTime(2025, 1, 15);
         Assert.Equal("Uno (1) día", MetodosGenerales.DuracionEnLetras(start, start.AddDays(1)));
+        Assert.Equal("Treinta (30) días", MetodosGenerales.DuracionEnLetras(new DateTime(2025, 1, 1), new DateTime(2025, 1, 31)));
         Assert.Equal("Dos (2) meses y Tres (3) días", MetodosGenerales.DuracionEnLetras(start, new DateTime(2025, 3, 18)));
         Assert.Equal("Uno (1) año", MetodosGenerales.DuracionEnLetras(start, new DateTime(2026, 1, 15)));
         Assert.Equal("Dos (2) años, Uno (1) mes y Cinco (5) días", MetodosGenerales.DuracionEnLetras(start, new DateTime(2027, 2, 20)));

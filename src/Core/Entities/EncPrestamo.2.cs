@@ -79,9 +79,9 @@ public class EncPrestamo : BaseEntity
 
     public decimal MontoAPagar
     {
-        // Precedence makes this (TotalApagar - sum) ?? 0; with Pagos null the whole result is 0,
-        // not TotalApagar. E.g. total 1000, active payments 300 and 200, gives 500.
-        get => TotalApagar - Pagos?.Where(e => e.Estado)?.Sum(e => e.Monto) ?? 0;
+        // With Pagos null nothing is taken off TotalApagar. E.g. total 1000, active payments 300
+        // and 200, gives 500.
+        get => TotalApagar - (Pagos?.Where(e => e.Estado)?.Sum(e => e.Monto) ?? 0);
     }
 
     /// <summary>
@@ -96,9 +96,9 @@ public class EncPrestamo : BaseEntity
 
     public decimal CapitalPendiente
     {
-        // Same precedence as MontoAPagar: null Pagos yields 0, and the full payment sum, interest
+        // As MontoAPagar: null Pagos takes nothing off, and the full payment sum, interest
         // included, is taken from capital.
-        get => MontoCapital - Pagos?.Where(e => e.Estado)?.Sum(e => e.Monto) ?? 0;
+        get => MontoCapital - (Pagos?.Where(e => e.Estado)?.Sum(e => e.Monto) ?? 0);
     }
 
     /// <summary>

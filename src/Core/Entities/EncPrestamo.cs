@@ -91,8 +91,8 @@ public class EncPrestamo : BaseEntity
 
     /// <summary>
     /// Only unpaid instalments count. If nothing has been paid, the whole Capital counts. If the
-    /// payment is above the interest, only the excess counts, e.g. 900 paid, 150 interest gives
-    /// 750. Otherwise the full Capital counts.
+    /// payment is above the interest, the excess comes off the Capital, e.g. 850 capital, 900 paid,
+    /// 150 interest gives 100. Otherwise the full Capital counts.
     /// </summary>
     public decimal? CapitalFaltante
     {
@@ -104,7 +104,7 @@ public class EncPrestamo : BaseEntity
             {
                 if((e.MontoPago - e.MontoInteres) > 0)
                 {
-                    return e.MontoPago - e.MontoInteres;
+                    return e.Capital - (e.MontoPago - e.MontoInteres);
                 }
 
                 return e.Capital;
@@ -116,8 +116,8 @@ public class EncPrestamo : BaseEntity
 
     /// <summary>
     /// Counterpart of CapitalFaltante. Unpaid instalments with no payment count their full
-    /// interest. Those with a payment covering the interest count 0. Otherwise the negative
-    /// difference payment - interest is added, e.g. 100 - 150 = -50.
+    /// interest. Those with a payment covering the interest count 0. Otherwise the interest still
+    /// unpaid is added, e.g. 150 - 100 = 50.
     /// </summary>
     public decimal? InteresFaltante
     {
@@ -132,7 +132,7 @@ public class EncPrestamo : BaseEntity
                     return 0;
                 }
 
-                return e.MontoPago - e.MontoInteres;
+                return e.MontoInteres - e.MontoPago;
             });
 
             return totalPendieteSinPago + totalPendieteConPago; 

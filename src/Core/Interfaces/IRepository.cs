@@ -13,8 +13,8 @@ namespace Ralnebex.Core.Interfaces
         /// </summary>
         IQueryable<T> GetAll(int skip = 0, int take = 1000);
         /// <summary>
-        /// The query object supplies filter values; buildQuey optionally gives a query string to
-        /// build from.
+        /// A filter as query object supplies the conditions, its values as parameters; otherwise
+        /// buildQuey, when given, is added to the query as it stands.
         /// </summary>
         IQueryable<T> GetAll(object query, string buildQuey = null, int skip = 0, int take = 1000);
         IQueryable<T> GetAllByQuery(string query, int skip = 0, int take = 1000);

@@ -1,4 +1,6 @@
 using Microsoft.AspNetCore.SignalR;
+using Npgsql;
+using NpgsqlTypes;
 using Ralnebex.Core.Atributes;
 using Ralnebex.Core.Filters;
 using Ralnebex.Core.Interfaces;
@@ -13,6 +15,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -109,17 +112,15 @@ namespace Ralnebex.Core.Metodos
             {
                 string whereCondition = String.Join(" ", condition);
 
-                int lastCloseParenthesisIndex = sql.LastIndexOf(")");
-                string afterLastCloseParenthesis = string.Empty;
-
-                // Si se encontró un paréntesis de cierre
-                if (lastCloseParenthesisIndex > -1)
+                // La consulta exterior, sin lo que va entre paréntesis (subconsultas y funciones)
+                string outerSql = sql, previous;
+                do
                 {
-                    // Obtener el texto después del último paréntesis de cierre
-                    afterLastCloseParenthesis = sql.Substring(lastCloseParenthesisIndex + 1).Trim();
-                }
+                    previous = outerSql;
+                    outerSql = Regex.Replace(outerSql, @"\([^()]*\)", " ");
+                } while (outerSql != previous);
 
-                if (!string.IsNullOrEmpty(afterLastCloseParenthesis) && !afterLastCloseParenthesis.ToUpper().StartsWith("WHERE"))
+                if (!Regex.IsMatch(outerSql, @"\bWHERE\b", RegexOptions.IgnoreCase))
                 {
                     whereCondition = "WHERE 1 = 1 " + whereCondition;
                 }
@@ -165,8 +166,20 @@ namespace Ralnebex.Core.Metodos
             }
             return oc;
         }
-        public static string BuildQuery<T>(this T obj, bool paramWhere = false)
+        /// <summary>
+        /// With a parameters list, each value goes in it as an untyped parameter and the SQL holds
+        /// its {n} placeholder, for FromSqlRaw; without one, values are written quoted.
+        /// </summary>
+        public static string BuildQuery<T>(this T obj, bool paramWhere = false, List<object> parameters = null)
         {
+            string Value(string value)
+            {
+                if (parameters == null)
+                    return $"'{value}'";
+                parameters.Add(new NpgsqlParameter { Value = value, NpgsqlDbType = NpgsqlDbType.Unknown });
+                return $"{{{parameters.Count - 1}}}";
+            }
+
             var objBase = obj as BaseFilter;
             var s = new StringBuilder();
             var props = objBase.GetType().GetProperties();
@@ -202,17 +215,17 @@ namespace Ralnebex.Core.Metodos
 
                     if (date == null)
                         propValue = propValue.RemoveInjectionSql();
-                    else
+                    else if (parameters == null)
                         propValue = propValue?.Replace("'", "''");
 
                     if (!string.IsNullOrEmpty(propValue))
                     {
                         if (like != null)
-                            s.Append($" {nameColumn} LIKE '%{propValue}%' AND");
+                            s.Append($" {nameColumn} LIKE {Value($"%{propValue}%")} AND");
                         else if (equal != null)
-                            s.Append($" {nameColumn} = '{propValue}' AND");
+                            s.Append($" {nameColumn} = {Value(propValue)} AND");
                         else if (date != null)
-                            s.Append($" {nameColumn} {date.Condicion} '{propValue}' AND");
+                            s.Append($" {nameColumn} {date.Condicion} {Value(propValue)} AND");
                         else if (notnull != null)
                             s.Append($" {nameColumn} {notnull.Condicion}  AND");
                         else if (isnull != null)
@@ -289,6 +302,7 @@ namespace Ralnebex.Core.Metodos
             if (monto < 0) throw new ArgumentException("El monto no puede ser negativo.");
             if (monto >= 1000000000) throw new ArgumentException("El monto no puede ser mayor o igual a mil millones.");
 
+            monto = Math.Round(monto, 2);
             long enteros = (long)Math.Floor(monto);
             int decimales = (int)Math.Round((monto - enteros) * 100);
 
@@ -323,15 +337,19 @@ namespace Ralnebex.Core.Metodos
             {
                 long miles = n / 1000;
                 long resto = n % 1000;
-                string millarTexto = miles == 1 ? "mil" : EnLetras(miles) + " mil";
+                string millarTexto = miles == 1 ? "mil" : Apocope(EnLetras(miles)) + " mil";
                 return resto != 0 ? (millarTexto + " " + EnLetras(resto)).Trim() : millarTexto;
             }
 
             long millones = n / 1000000;
             long restoMillones = n % 1000000;
-            string millonesTexto = millones == 1 ? "un millón" : EnLetras(millones) + " millones";
+            string millonesTexto = millones == 1 ? "un millón" : Apocope(EnLetras(millones)) + " millones";
             return restoMillones != 0 ? (millonesTexto + " " + EnLetras(restoMillones)).Trim() : millonesTexto;
         }
+
+        // Antes de "mil" y "millones", "uno" pierde la o: veintiún mil, ciento un mil
+        private static string Apocope(string texto)
+            => texto.EndsWith("veintiuno") ? texto[..^3] + "ún" : texto.EndsWith("uno") ? texto[..^1] : texto;
 
         public static string FechaEnLetras(DateTime fecha)
         {
@@ -374,6 +392,7 @@ namespace Ralnebex.Core.Metodos
 
             string milesTexto = miles switch
             {
+                19 => "Mil Novecientos",   // 1900
                 20 => "Dos Mil",           // 2000
                 21 => "Dos Mil Cien",      // 2100
                 _ => $"{miles * 100}"      // Otros miles
@@ -440,7 +459,7 @@ namespace Ralnebex.Core.Metodos
             span = fechaFin - fechaInicioMeses;
             int dias = (int)span.TotalDays;
 
-            if (totalDias < 30)
+            if (totalDias < 30 || (años == 0 && meses == 0))
             {
                 string diasTexto = NumeroEnLetras(dias);
                 diasTexto = char.ToUpper(diasTexto[0]) + diasTexto.Substring(1);

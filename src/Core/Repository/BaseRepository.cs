@@ -1,5 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Ralnebex.Core.Entities;
+using Ralnebex.Core.Filters;
+using Ralnebex.Core.Metodos;
 using Ralnebex.Core.Interfaces;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -59,8 +61,9 @@ public class BaseRepository<T>: IRepository<T> where T : BaseEntity
     {
         string sqlFormat = $" SELECT * FROM  {(!string.IsNullOrEmpty(TableMeta.Schema) ? TableMeta.Schema + "." : null) + TableMeta.Name}";
 
-        sqlFormat += buildQuey;
-        return Entity.FromSqlRaw(sqlFormat).Skip(skip).Take(take);
+        var parameters = new List<object>();
+        sqlFormat += query is BaseFilter ? query.BuildQuery(true, parameters) : buildQuey;
+        return Entity.FromSqlRaw(sqlFormat, parameters.ToArray()).Skip(skip).Take(take);
 
     }
 
