@@ -33,14 +33,15 @@ namespace Ralnebex
                 args = args + " " + arguments;
             }
 
-            new System.Diagnostics.Process
+            using var process = new System.Diagnostics.Process
             {
                 StartInfo =
                 {
                     FileName = filePath,
                     Arguments = args,
                 }
-            }.Start();
+            };
+            process.Start();
         }
     }
 }

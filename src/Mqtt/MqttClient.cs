@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Text;
 using System.Threading;
@@ -22,7 +23,8 @@ namespace Ralnebex.Mqtt
     {
         private MQTTnet.Client.IMqttClient client;
         private readonly string clientId;
-        private readonly List<string> topicFilters = new List<string>();
+        // Concurrent, as SubscribeAsync may add while HandleMqttClientConnected goes through them.
+        private readonly ConcurrentDictionary<string, bool> topicFilters = new ConcurrentDictionary<string, bool>();
 
         public static IMqttClient Instance { get; private set; }
 
@@ -124,10 +126,8 @@ namespace Ralnebex.Mqtt
 
             // Topics are remembered even while disconnected, so they are subscribed once a
             // connection succeeds.
-            if (!topicFilters.Contains(topic))
+            if (topicFilters.TryAdd(topic, true))
             {
-                topicFilters.Add(topic);
-
                 if (client?.IsConnected == true)
                 {
                     await client.SubscribeAsync(topic);
@@ -142,7 +142,7 @@ namespace Ralnebex.Mqtt
         {
             try
             {
-                foreach (var topic in topicFilters)
+                foreach (var topic in topicFilters.Keys)
                 {
                     if (string.IsNullOrWhiteSpace(topic))
                     {
@@ -191,8 +191,20 @@ namespace Ralnebex.Mqtt
 
         private async void HandleMqttApplicationMessageReceived(MqttApplicationMessageReceivedEventArgs e)
         {
-            // Throws if nothing has subscribed to MessageReceived.
-            await MessageReceived.Invoke(new MqttMessageEventArgs(e.ClientId, e.ApplicationMessage.Topic, e.ApplicationMessage.Payload));
+            // Nothing subscribed drops the message; a handler's error is printed, not left to end
+            // the process from this async void.
+            try
+            {
+                var messageReceived = MessageReceived;
+                if (messageReceived != null)
+                {
+                    await messageReceived.Invoke(new MqttMessageEventArgs(e.ClientId, e.ApplicationMessage.Topic, e.ApplicationMessage.Payload));
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
         }
     }
 }

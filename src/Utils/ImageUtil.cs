@@ -29,12 +29,10 @@ namespace Ralnebex.Utils
             }
 
             Image original;
-            using (var stream = new FileStream(originalImage.FullName, FileMode.Open, FileAccess.Read, FileShare.Read))
-            {
-                // The image is decoded while the stream is open; it is disposed in the finally
-                // below.
-                original = Image.FromStream(stream, true);
-            }
+            using var stream = new FileStream(originalImage.FullName, FileMode.Open, FileAccess.Read, FileShare.Read);
+            // GDI+ reads the image from the stream while it is drawn, so the stream stays open until
+            // the method ends; the image is disposed in the finally below.
+            original = Image.FromStream(stream, true);
 
             try
             {

@@ -76,6 +76,33 @@ namespace Ralnebex.Tests
         }
 
         [Fact]
+        public async Task AThrowingHandlerLeavesTheClientReceiving()
+        {
+            await MqttClient.Instance.SubscribeAsync("tests/throwing");
+            var thrown = new TaskCompletionSource();
+            Func<MqttMessageEventArgs, Task> throwing = e =>
+            {
+                if (e.Topic != "tests/throwing") return Task.CompletedTask;
+                thrown.TrySetResult();
+                throw new InvalidOperationException("handler failed");
+            };
+            MqttClient.Instance.MessageReceived += throwing;
+            try
+            {
+                await MqttClient.Instance.PublishAsync("tests/throwing", Encoding.UTF8.GetBytes("first"));
+                await thrown.Task.WaitAsync(TimeSpan.FromSeconds(10));
+            }
+            finally
+            {
+                MqttClient.Instance.MessageReceived -= throwing;
+            }
+
+            var message = await Receive("tests/throwing",
+                () => MqttClient.Instance.PublishAsync("tests/throwing", Encoding.UTF8.GetBytes("second")));
+            Assert.Equal("second", Encoding.UTF8.GetString(message.Payload));
+        }
+
+        [Fact]
         public async Task ClientPublishesReceivesAndSubscribesAgainAfterAReconnect()
         {
             await MqttClient.Instance.SubscribeAsync("tests/client");

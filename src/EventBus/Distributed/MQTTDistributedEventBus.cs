@@ -50,12 +50,16 @@ namespace Ralnebex.EventBus.Distributed
             // join the list.
             if (handlerFactories.TryGetValue(eventType, out var factories))
             {
-                factories.Add(factory);
+                lock (factories) factories.Add(factory);
+            }
+            else if (!handlerFactories.TryAdd(eventType,
+                    new List<IEventHandlerFactory> {factory}))
+            {
+                // Another Subscribe added the type's list first: join it.
+                Subscribe<TEvent>(handler);
             }
             else
             {
-                handlerFactories.TryAdd(eventType,
-                    new List<IEventHandlerFactory> {factory});
                 // Not awaited; the topic is remembered by the client even if subscribing fails.
                 Mqtt.MqttClient.Instance.SubscribeAsync(EventNameAttribute.GetNameOrDefault(eventType));
             }
@@ -65,7 +69,7 @@ namespace Ralnebex.EventBus.Distributed
         {
             if (handlerFactories.TryGetValue(typeof(TEvent), out var factories))
             {
-                factories.RemoveAll(factory => factory.GetHandler() == handler);
+                lock (factories) factories.RemoveAll(factory => factory.GetHandler() == handler);
             }
         }
 
@@ -80,9 +84,11 @@ namespace Ralnebex.EventBus.Distributed
 
             if (handlerFactories.TryGetValue(eventType, out var factories))
             {
-                // Handlers run one after another; a throwing handler stops the rest for that
-                // message.
-                foreach (var factory in factories)
+                // Handlers run one after another, over a copy that Subscribe and Unsubscribe leave
+                // alone; a throwing handler stops the rest for that message.
+                IEventHandlerFactory[] copy;
+                lock (factories) copy = factories.ToArray();
+                foreach (var factory in copy)
                 {
                     await eventHandlerInvoker.InvokeAsync(factory.GetHandler(), eventData, eventType);
                 }

@@ -32,8 +32,8 @@ namespace Ralnebex.EventBus.Distributed
 				type = null;
 				return null;
 			}
-			var eventTypeName = data["$type"].ToString();
-			var eventType = Type.GetType(eventTypeName);
+			var eventTypeName = data["$type"]?.ToString();
+			var eventType = eventTypeName == null ? null : Type.GetType(eventTypeName);
 			if (eventType == null || !typeof(EtoBase).IsAssignableFrom(eventType))
 			{
 				type = null;
