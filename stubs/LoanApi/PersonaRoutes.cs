@@ -28,7 +28,7 @@ public static class PersonaRoutes
         app.MapGet("/Api/Persona/GetPersona", (HttpRequest request, PgSqlContext db) =>
         {
             var filter = QueryObject.Read<PersonaFilter>(request);
-            return new BaseRepository<Persona>(db).GetAll(filter, filter.BuildQuery(true)).ToList().GetResponse();
+            return new BaseRepository<Persona>(db).GetAll(filter).ToList().GetResponse();
         });
         app.MapPost("/Api/Persona/InsertCuenta", (CuentaBanco cuenta, PgSqlContext db) =>
         {

@@ -49,7 +49,7 @@ public static class PrestamoRoutes
         app.MapGet("/Api/Prestamo/GetPrestamos", (HttpRequest request, PgSqlContext db) =>
         {
             var filter = QueryObject.Read<PrestamoFilter>(request);
-            return new BaseRepository<EncPrestamo>(db).GetAll(filter, filter.BuildQuery(true))
+            return new BaseRepository<EncPrestamo>(db).GetAll(filter)
                 .Include(e => e.DetPrestamo).Include(e => e.Persona).OrderBy(e => e.Letra).ThenBy(e => e.IdPrestamo)
                 .ToObservableCollection().GetResponse();
         });
@@ -94,8 +94,7 @@ public static class PrestamoRoutes
         app.MapGet("/Api/Prestamo/GetPAgos", (HttpRequest request, PgSqlContext db) =>
         {
             var filter = QueryObject.Read<PagoFilter>(request);
-            var parameters = new List<object>();
-            return db.Set<Pago>().FromSqlRaw("SELECT * FROM prestamo.pago" + filter.BuildQuery(true, parameters), parameters.ToArray()).OrderBy(e => e.IdPago)
+            return Filtrar<Pago>(db, "pago", filter).OrderBy(e => e.IdPago)
                 .ToObservableCollection().GetResponse();
         });
         app.MapPut("/Api/Prestamo/AnulaPago", (Pago anulado, PgSqlContext db) =>
@@ -113,8 +112,7 @@ public static class PrestamoRoutes
         app.MapGet("/Api/Prestamo/GetCuotasACobrar", (HttpRequest request, PgSqlContext db) =>
         {
             var filter = QueryObject.Read<CuotaACobrarFilter>(request);
-            var parameters = new List<object>();
-            return db.Set<DetPrestamo>().FromSqlRaw("SELECT * FROM prestamo.det_prestamo" + filter.BuildQuery(true, parameters), parameters.ToArray())
+            return Filtrar<DetPrestamo>(db, "det_prestamo", filter)
                 .Where(e => !e.Pagada && e.EncPrestamo.Estado)
                 .Include(e => e.EncPrestamo).ThenInclude(e => e.Persona)
                 .Include(e => e.EncPrestamo).ThenInclude(e => e.TipoPrestamo)
@@ -146,8 +144,7 @@ public static class PrestamoRoutes
         app.MapGet("/Api/Prestamo/GetGestionesCobro", (HttpRequest request, PgSqlContext db) =>
         {
             var filter = QueryObject.Read<GestionCobroFilter>(request);
-            var parameters = new List<object>();
-            return db.Set<GestionCobro>().FromSqlRaw("SELECT * FROM prestamo.gestion_cobro" + filter.BuildQuery(true, parameters), parameters.ToArray())
+            return Filtrar<GestionCobro>(db, "gestion_cobro", filter)
                 .Include(e => e.DetPrestamo).Include(e => e.EncPrestamo).ThenInclude(e => e.Persona)
                 .OrderBy(e => e.IdGestion).AsEnumerable()
                 .Select(e =>
@@ -202,6 +199,13 @@ public static class PrestamoRoutes
         cuota.Pagada = cuota.MontoPago >= cuota.Cuota;
         prestamo.FechaConclusion = prestamo.DetPrestamo.All(e => e.Pagada) ? prestamo.FechaConclusion ?? pago.Fecha : null;
         return prestamo;
+    }
+
+    // The rows of a prestamo table that a filter selects, its values as parameters.
+    private static IQueryable<T> Filtrar<T>(PgSqlContext db, string table, BaseFilter filter) where T : class
+    {
+        var parameters = new List<object>();
+        return db.Set<T>().FromSqlRaw($"SELECT * FROM prestamo.{table}" + filter.BuildQuery(true, parameters), parameters.ToArray());
     }
 
     private static IQueryable<EncPrestamo> Prestamos(PgSqlContext db) =>

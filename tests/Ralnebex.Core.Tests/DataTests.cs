@@ -30,13 +30,11 @@ public class DataTests
         Assert.Contains(repository.GetAll(0, 100000).ToList(), p => p.Cedula == cedula);
 
         var filter = new PersonaFilter { Cedula = cedula, Provincia = persona.Provincia.ToString() };
-        var found = repository.GetAll(filter, filter.BuildQuery(true)).ToList();
+        var found = repository.GetAll(filter).ToList();
         Assert.Equal(persona.Idpersona, Assert.Single(found).Idpersona);
 
-        Assert.Equal(persona.Idpersona, Assert.Single(repository.GetAll(filter)).Idpersona);
-
         filter.Provincia = (persona.Provincia + 1).ToString();
-        Assert.Empty(repository.GetAll(filter, filter.BuildQuery(true)).ToList());
+        Assert.Empty(repository.GetAll(filter).ToList());
 
         var byQuery = repository.GetAllByQuery("SELECT * FROM personal.persona", 0, 100000).Where(p => p.Cedula == cedula).ToList();
         Assert.Equal("Pérez", Assert.Single(byQuery).Apellidos);
