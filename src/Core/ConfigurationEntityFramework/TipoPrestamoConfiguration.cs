@@ -5,9 +5,9 @@ using Ralnebex.Core.Entities;
 namespace Ralnebex.Core.ConfigurationEntityFramework
 {
     /// <summary>
-    /// Despite its name, this configures TipoPrestamo, keyed by Id.
+    /// Configures TipoPrestamo, keyed by Id.
     /// </summary>
-    internal class PrestamoConfiguration : IEntityTypeConfiguration<TipoPrestamo>
+    internal class TipoPrestamoConfiguration : IEntityTypeConfiguration<TipoPrestamo>
     {
         public void Configure(EntityTypeBuilder<TipoPrestamo> builder)
         {
