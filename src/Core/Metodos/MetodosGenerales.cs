@@ -191,22 +191,22 @@ namespace Ralnebex.Core.Metodos
             foreach (var prop in props)
             {
                 var column = prop.GetCustomAttributes(typeof(ColumnAttribute), true)
-                     .Cast<ColumnAttribute>().Select(x => x).FirstOrDefault();
+                     .Cast<ColumnAttribute>().FirstOrDefault();
 
                 var like = prop.GetCustomAttributes(typeof(PropertyLike), true)
-                    .Cast<PropertyLike>().Select(x => x).FirstOrDefault();
+                    .Cast<PropertyLike>().FirstOrDefault();
 
                 var equal = prop.GetCustomAttributes(typeof(PropertyEqual), true)
-                    .Cast<PropertyEqual>().Select(x => x).FirstOrDefault();
+                    .Cast<PropertyEqual>().FirstOrDefault();
 
                 var date = prop.GetCustomAttributes(typeof(PropertyDate), true)
-                    .Cast<PropertyDate>().Select(x => x).FirstOrDefault();
+                    .Cast<PropertyDate>().FirstOrDefault();
 
                 var notnull = prop.GetCustomAttributes(typeof(PropertyNotNull), true)
-                    .Cast<PropertyNotNull>().Select(x => x).FirstOrDefault();
+                    .Cast<PropertyNotNull>().FirstOrDefault();
 
                 var isnull = prop.GetCustomAttributes(typeof(PropertyNull), true)
-                    .Cast<PropertyNull>().Select(x => x).FirstOrDefault();
+                    .Cast<PropertyNull>().FirstOrDefault();
 
                 if (prop.PropertyType == typeof(string))
                 {
@@ -249,7 +249,7 @@ namespace Ralnebex.Core.Metodos
 
             var properties = Enum.GetValues(typeof(SqlInjectionProperty));
             foreach (SqlInjectionProperty item in properties)
-                text = text.Replace((Char)item, (Char)(Char)0);
+                text = text.Replace((Char)item, (Char)0);
 
             return text.Replace(((Char)0).ToString(), "");
         }

@@ -41,7 +41,7 @@ public class BaseRepository<T>: IRepository<T> where T : BaseEntity
         {
             tableCustom = (TableAttribute)attibute;
         }
-        return new DbTableMeta { Schema = tableCustom.Schema, Name = tableCustom.Name }; ;
+        return new DbTableMeta { Schema = tableCustom.Schema, Name = tableCustom.Name };
     }
 
     public BaseRepository(IDbContext dbContext)
@@ -50,12 +50,12 @@ public class BaseRepository<T>: IRepository<T> where T : BaseEntity
         Entity = dbContext.Set<T>();
     }
 
-    public IQueryable<T> GetAll(int skip = (int)0, int take = 1000)
+    public IQueryable<T> GetAll(int skip = 0, int take = 1000)
     {
         return Entity.AsQueryable().Skip(skip).Take(take);
     }
 
-    public IQueryable<T> GetAll(object query, string buildQuey = null, int skip = (int)0, int take = 1000)
+    public IQueryable<T> GetAll(object query, string buildQuey = null, int skip = 0, int take = 1000)
 
 
     {

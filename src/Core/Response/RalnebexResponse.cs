@@ -6,7 +6,6 @@ namespace Ralnebex.Core.Response
     {
         public RalnebexResponse(T data)
         {
-            Data = default(T);
             Data = data;
         }
         public RalnebexResponse()
