@@ -12,7 +12,6 @@ namespace Ralnebex.Utils
     {
         public static void CreateThumbnailImage(string path, string thumbPath, Size thumbSize, ImageFormat thumbImageFormat = null)
         {
-            var thumb = thumbSize;
             var originalImage = new FileInfo(path);
             if (!originalImage.Exists)
             {
@@ -41,30 +40,30 @@ namespace Ralnebex.Utils
                 double y = original.Height;
                 // Positive means the source is wider than the target ratio, so width is cropped;
                 // negative crops height.
-                double a = x / y - (double)thumb.Width / thumb.Height;
-                if (a > 0)
+                double ratioDifference = x / y - (double)thumbSize.Width / thumbSize.Height;
+                if (ratioDifference > 0)
                 {
-                    var xx = x;
+                    var originalWidth = x;
                     // Example: 1000x500 to 100x100 gives crop width 500 and offset 250.
-                    x = y / thumb.Height * thumb.Width;
-                    dx = (xx - x) / 2;
+                    x = y / thumbSize.Height * thumbSize.Width;
+                    dx = (originalWidth - x) / 2;
                 }
-                else if (a < 0)
+                else if (ratioDifference < 0)
                 {
-                    var yy = y;
-                    y = x / thumb.Width * thumb.Height;
-                    dy = (yy - y) / 2;
+                    var originalHeight = y;
+                    y = x / thumbSize.Width * thumbSize.Height;
+                    dy = (originalHeight - y) / 2;
                 }
 
-                var rect1 = new Rectangle((int)dx, (int)dy, (int)x, (int)y);
+                var sourceRect = new Rectangle((int)dx, (int)dy, (int)x, (int)y);
                 // The output is never upscaled: a source smaller than the thumbnail keeps its
                 // cropped size.
-                var rect2 = new Rectangle(0, 0, (int)Math.Min(x, thumbSize.Width), (int)Math.Min(y, thumbSize.Height)); // 不要超过原图
+                var thumbRect = new Rectangle(0, 0, (int)Math.Min(x, thumbSize.Width), (int)Math.Min(y, thumbSize.Height)); // 不要超过原图
 
-                using (var thumbBmp = new Bitmap(rect2.Width, rect2.Height))
+                using (var thumbBmp = new Bitmap(thumbRect.Width, thumbRect.Height))
                 using (var g = Graphics.FromImage(thumbBmp))
                 {
-                    g.DrawImage(original, rect2, rect1, GraphicsUnit.Pixel);
+                    g.DrawImage(original, thumbRect, sourceRect, GraphicsUnit.Pixel);
                     g.Save();
                     thumbBmp.Save(thumbPath, thumbImageFormat ?? ImageFormat.Jpeg);
                 }
