@@ -17,7 +17,7 @@ namespace Ralnebex
 
         public static void Start(string baseDir, ApplicationType applicationType, string arguments = "")
         {
-            var filePath = Path.Combine(baseDir, "RalnebexLauncher.exe");
+            var filePath = Path.Combine(baseDir, RalnebexConsts.RalnebexLauncherExeName);
             // A missing launcher is logged and ignored rather than thrown, so callers get no
             // failure signal.
             if (!File.Exists(filePath))
