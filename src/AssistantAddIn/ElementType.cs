@@ -1,6 +1,3 @@
-using Ralnebex.AssistantAddIn;
-using System;
-
 namespace Ralnebex.AssistantAddIn
 {
 	public enum ElementType

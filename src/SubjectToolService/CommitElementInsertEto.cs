@@ -1,5 +1,4 @@
 using Ralnebex.EventBus;
-using Ralnebex.SubjectToolService;
 
 namespace Ralnebex.SubjectToolService
 {

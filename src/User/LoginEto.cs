@@ -1,5 +1,4 @@
 using Ralnebex.EventBus;
-using Ralnebex.User;
 
 namespace Ralnebex.User
 {
