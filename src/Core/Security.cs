@@ -29,7 +29,6 @@ public static class Security
 
             using ICryptoTransform cryptoTransform = cipher.CreateDecryptor(cipher.Key, cipher.IV);
             var result = cryptoTransform.TransformFinalBlock(cipherTextBytes, 0, cipherTextBytes.Length);
-            cryptoTransform.Dispose();
 
             return Encoding.UTF8.GetString(result);
 
@@ -54,7 +53,6 @@ public static class Security
             using ICryptoTransform cryptoTransform = cipher.CreateEncryptor(cipher.Key, cipher.IV);
 
             byte[] cipherTextBytes = cryptoTransform.TransformFinalBlock(plainTextBytes, 0, plainTextBytes.Length);
-            cryptoTransform.Dispose();
 
             return Convert.ToBase64String(cipherTextBytes);
 
